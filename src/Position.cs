@@ -48,7 +48,7 @@ namespace RW_Camera_Cab_Position
 
             bool FlagOk = false;
 
-            string CabBlueprints = Rw.FileBinSelez;
+            string CabBlueprints = Rw.FileBinSelez.Replace(Path.DirectorySeparatorChar, '\\');
             // Both sides are upper-cased, so matching ignores case. IndexOf must be above 0, so
             // the sample path has to follow some leading folder in the full path.
             if (CabBlueprints.ToUpper().IndexOf(@"BR101\Default\CabView\br101 cab camera.bin".ToUpper()) > 0) { FlagOk = true; }          // BR101 cabina 
@@ -84,11 +84,11 @@ namespace RW_Camera_Cab_Position
 
             int iOpt = Rw.Opzione;                         // 1=In Cabina   2=Dal finesritno    3=Lato Sinistro  4= Lato Destro
 
-            string sTmp = @"c:\tmp\tmp.bin";
-            string sSerz = @"c:\tmp\serz.exe";
-            string sTmpXml = @"c:\tmp\tmp.xml";
-            string sTmpNewXml = @"c:\tmp\Newtmp.xml";
-            string sTmpNewBin = @"c:\tmp\Newtmp.bin";
+            string sTmp = Path.Combine(Rw.PathTmp, "tmp.bin");
+            string sSerz = Path.Combine(Rw.PathTmp, "serz.exe");
+            string sTmpXml = Path.Combine(Rw.PathTmp, "tmp.xml");
+            string sTmpNewXml = Path.Combine(Rw.PathTmp, "Newtmp.xml");
+            string sTmpNewBin = Path.Combine(Rw.PathTmp, "Newtmp.bin");
             string sRow = "";
 
             string S_0 = "";
@@ -113,7 +113,7 @@ namespace RW_Camera_Cab_Position
             if (File.Exists(sTmp))
             {
                 Process p = new Process();
-                p.StartInfo.WorkingDirectory = @"C:\";
+                p.StartInfo.WorkingDirectory = Path.GetPathRoot(Rw.PathTmp);
                 p.StartInfo.FileName = sSerz;
                 p.StartInfo.Arguments = sTmp;
                 p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -200,7 +200,7 @@ namespace RW_Camera_Cab_Position
                     catch { }
 
                     p = new Process();
-                    p.StartInfo.WorkingDirectory = @"C:\";
+                    p.StartInfo.WorkingDirectory = Path.GetPathRoot(Rw.PathTmp);
                     p.StartInfo.FileName = sSerz;
                     p.StartInfo.Arguments = sTmpNewXml;
                     p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -237,7 +237,7 @@ namespace RW_Camera_Cab_Position
                 // ...\Assets\A\B\c.bin gives ...\Assets\A. Any other path throws here and the
                 // outer catch skips the deletion.
                 StrPath = Rw.FileBinSelez.Substring((Rw.PathBluePrint + @"\Assets\").Length);
-                StrPath = StrPath.Substring(0, StrPath.IndexOf(@"\"));
+                StrPath = StrPath.Substring(0, StrPath.IndexOf(Path.DirectorySeparatorChar));
                 StrPath = Rw.PathBluePrint + @"\Assets\" + StrPath;
 
 

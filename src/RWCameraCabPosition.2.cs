@@ -18,9 +18,9 @@ namespace RW_Camera_Cab_Position
 
             // serz is run on this fixed copy and its output is read from tmp.xml beside it, so
             // only one file can be converted at a time.
-            string FileBinTmp = @"c:\tmp\tmp.bin";
-            string Eseguibile = @"c:\tmp\serz.exe";
-            string Qxml = @"c:\tmp\tmp.xml";
+            string FileBinTmp = Path.Combine(Rw.PathTmp, "tmp.bin");
+            string Eseguibile = Path.Combine(Rw.PathTmp, "serz.exe");
+            string Qxml = Path.Combine(Rw.PathTmp, "tmp.xml");
             string Riga = "";
 
             // Kept as the start point of the next manual file dialog, set even if the read fails.
@@ -55,7 +55,7 @@ namespace RW_Camera_Cab_Position
             {
                 Process myOtherProcess = new Process();
 
-                myOtherProcess.StartInfo.WorkingDirectory = (@"c:\\tmp");
+                myOtherProcess.StartInfo.WorkingDirectory = Rw.PathTmp;
                 myOtherProcess.StartInfo.FileName = Eseguibile;
                 myOtherProcess.StartInfo.Arguments = FileBinTmp;
                 myOtherProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;

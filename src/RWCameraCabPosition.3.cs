@@ -104,8 +104,10 @@ namespace RW_Camera_Cab_Position
         private void PictureGrid_MouseMove(object sender, MouseEventArgs e)
         {
 
-            int X_Pictup = 478;
-            int Y_Pictup = 314;
+            // 478 and 314 at the grid's designed 483 x 319; read from the grid, so that the zero
+            // point stays the one Set uses when the form is scaled to another font (as on Mono).
+            int X_Pictup = PictureGrid.Width - 4;
+            int Y_Pictup = PictureGrid.Height - 4;
             int X_offset = 7;
             int Y_offset = 125;
 
@@ -212,7 +214,7 @@ namespace RW_Camera_Cab_Position
 
 
                     Rw.Serz = TxtRwPath.Text + @"\serz.exe";
-                    string Eseguibile = @"c:\tmp\serz.exe";
+                    string Eseguibile = Path.Combine(Rw.PathTmp, "serz.exe");
 
                     // Elabora deleted its serz copy after use.
                     if (!File.Exists(Eseguibile))

@@ -144,9 +144,9 @@ namespace RW_Camera_Cab_Position
             ComboEngine.Refresh();
 
             string FileBin = "";
-            string FileBinTmp = @"c:\tmp\tmp.bin";
-            string Eseguibile = @"c:\tmp\serz.exe";
-            string Qxml = @"c:\tmp\tmp.xml";
+            string FileBinTmp = Path.Combine(Rw.PathTmp, "tmp.bin");
+            string Eseguibile = Path.Combine(Rw.PathTmp, "serz.exe");
+            string Qxml = Path.Combine(Rw.PathTmp, "tmp.xml");
             string Riga = "";
 
             Rw.Serz = TxtRwPath.Text + @"\serz.exe";
@@ -169,8 +169,8 @@ namespace RW_Camera_Cab_Position
 
 
 
-            // serz is run from c:\tmp; the copy is deleted at the end of the search.
-            Directory.CreateDirectory(@"c:\tmp");
+            // serz is run from Rw.PathTmp; the copy is deleted at the end of the search.
+            Directory.CreateDirectory(Rw.PathTmp);
 
             // ***** Copia l'applicazione Serz in TMP *******
 
@@ -266,7 +266,7 @@ namespace RW_Camera_Cab_Position
 
                                 Process myOtherProcess = new Process();
 
-                                myOtherProcess.StartInfo.WorkingDirectory = (@"c:\\tmp");
+                                myOtherProcess.StartInfo.WorkingDirectory = Rw.PathTmp;
                                 myOtherProcess.StartInfo.FileName = Eseguibile;
                                 myOtherProcess.StartInfo.Arguments = FileBinTmp;
                                 myOtherProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -454,7 +454,7 @@ namespace RW_Camera_Cab_Position
                 // Start
 
                 Rw.Serz = TxtRwPath.Text + @"\serz.exe";
-                string Eseguibile = @"c:\tmp\serz.exe";
+                string Eseguibile = Path.Combine(Rw.PathTmp, "serz.exe");
 
                 // BtnSearch deleted its serz copy, so it is copied again and removed after the
                 // read.
@@ -609,7 +609,8 @@ namespace RW_Camera_Cab_Position
 
         private void BtnQuit_Click(object sender, EventArgs e)
         {
-            ActiveForm.Close();
+            // The form itself: under Mono with no window manager, ActiveForm is null.
+            Close();
         }
 
         private void LinkWeb_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -628,7 +629,7 @@ namespace RW_Camera_Cab_Position
         }
 
         /// <summary>
-        /// Each file under c:\tmp is deleted on its own so a locked file does not stop the rest;
+        /// Each file under Rw.PathTmp is deleted on its own so a locked file does not stop the rest;
         /// the folder itself goes only if nothing is left in it, errors ignored.
         /// </summary>
         private void RWCameraCabPosition_FormClosed(object sender, FormClosedEventArgs e)
@@ -636,7 +637,7 @@ namespace RW_Camera_Cab_Position
 
             // Elimina tutto in TMP!!!!
 
-            DirectoryInfo d = new DirectoryInfo(@"c:\tmp\");
+            DirectoryInfo d = new DirectoryInfo(Rw.PathTmp);
 
 
 
@@ -667,7 +668,7 @@ namespace RW_Camera_Cab_Position
 
             try
             {
-                Directory.Delete(@"c:\tmp\");
+                Directory.Delete(Rw.PathTmp);
             }
             catch
             {
@@ -714,7 +715,7 @@ namespace RW_Camera_Cab_Position
 
 
             Rw.Serz = TxtRwPath.Text + @"\serz.exe";
-            string Eseguibile = @"c:\tmp\serz.exe";
+            string Eseguibile = Path.Combine(Rw.PathTmp, "serz.exe");
 
             // ***** Imposta array file bin ******
 
@@ -753,7 +754,7 @@ namespace RW_Camera_Cab_Position
 
             // ***** Copia l'applicazione Serz in TMP *******
 
-            Directory.CreateDirectory(@"c:\tmp");
+            Directory.CreateDirectory(Rw.PathTmp);
 
             if (!File.Exists(Eseguibile))
             {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace RW_Camera_Cab_Position
@@ -60,5 +61,12 @@ namespace RW_Camera_Cab_Position
 		public static bool FlagFileDef = false;
 
 		public static string PathBluePrint = "";
+
+		/// <summary>
+		/// PathTmp is the work folder where serz and the files it converts are copied: c:\tmp on
+		/// Windows, elsewhere a folder of the program's own in the temp folder, because closing the
+		/// window deletes every file in it.
+		/// </summary>
+		public static string PathTmp = Path.DirectorySeparatorChar == '\\' ? @"c:\tmp" : Path.Combine(Path.GetTempPath(), "RWCameraCabPosition");
 	}
 }
