@@ -82,6 +82,18 @@ namespace RW_Camera_Cab_Position
 
             // Fine controllo licenza
 
+            // A value that is not a number is refused before any file is touched; the dialog stays
+            // open for it to be corrected.
+            double X_New, Y_New, Z_New;
+            if (!double.TryParse(TxtXNewValue.Text.Trim().Replace(",", "."), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out X_New) |
+                !double.TryParse(TxtYNewValue.Text.Trim().Replace(",", "."), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Y_New) |
+                !double.TryParse(TxtZNewValue.Text.Trim().Replace(",", "."), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Z_New))
+            {
+                MessageBox.Show("The new values must be numbers!", "Information for user", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DialogResult = DialogResult.None;
+                return;
+            }
+
             int iOpt = Rw.Opzione;                         // 1=In Cabina   2=Dal finesritno    3=Lato Sinistro  4= Lato Destro
 
             string sTmp = Path.Combine(Rw.PathTmp, "tmp.bin");
@@ -94,6 +106,8 @@ namespace RW_Camera_Cab_Position
             string S_0 = "";
             string S_Value = "";
             string S_Tail = "";
+            // Set only when the selected file has been overwritten with the new values.
+            bool FlagScritto = false;
 
 
             // The converter copy is removed again once both conversions have run.
@@ -179,11 +193,10 @@ namespace RW_Camera_Cab_Position
                             S_Tail = S_Tail.Substring(S_Tail.IndexOf("<"));
                             sRow = S_0 + TxtYNewValue.Text.Trim().Replace(",", ".") + S_Tail;
 
-                            // Text typed into a combo that is not a number makes Parse throw. The
-                            // previous values change only when a marker was found.
-                            Rw.X_Prev_Value = double.Parse(TxtXNewValue.Text.Trim().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
-                            Rw.Y_Prev_Value = double.Parse(TxtYNewValue.Text.Trim().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
-                            Rw.Z_Prev_Value = double.Parse(TxtZNewValue.Text.Trim().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                            // The previous values change only when a marker was found.
+                            Rw.X_Prev_Value = X_New;
+                            Rw.Y_Prev_Value = Y_New;
+                            Rw.Z_Prev_Value = Z_New;
                             
                             objWriter.WriteLine(sRow);
                         }
@@ -211,7 +224,7 @@ namespace RW_Camera_Cab_Position
                     if (File.Exists(sTmpNewBin))
                     {
                         // The selected file is overwritten only if the converter produced output.
-                        try { File.Copy(sTmpNewBin, Rw.FileBinSelez, true); }
+                        try { File.Copy(sTmpNewBin, Rw.FileBinSelez, true); FlagScritto = true; }
                         catch { }
                         try { File.Delete(sTmpNewBin); }
                         catch { }
@@ -224,7 +237,13 @@ namespace RW_Camera_Cab_Position
                 }
             }
 
-
+            // Nothing was written: the file could not be read, converted or overwritten.
+            if (FlagScritto == false)
+            {
+                MessageBox.Show("Camera point not changed!\n\nThe file\n" + Rw.FileBinSelez + "\ncould not be read or written.", "Information for user",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             // Cancella pak
             bool FlagDel = false;

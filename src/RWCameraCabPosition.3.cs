@@ -72,6 +72,7 @@ namespace RW_Camera_Cab_Position
             if (result == DialogResult.Cancel)
             {
                 Select_ComboEngine();
+                return;
             }
 
 
@@ -170,20 +171,21 @@ namespace RW_Camera_Cab_Position
                 if (fileDef == Rw.FileBinSelez) fileDef = Rw.FileBinSelez.ToUpper().Replace(".BIN", ".def");
 
                 // No .def yet: the .bin is copied to it as the original, and the values shown
-                // become the originals. FlagFileDef is set even if the copy fails.
+                // become the originals, even if the copy fails. FlagFileDef is set only when the
+                // copy worked.
                 if (!File.Exists(fileDef))
                 {
                     try
                     {
                         // *** Copy file di default ***
 
-                        Rw.FlagFileDef = true;
-
-                        File.Copy(Rw.FileBinSelez, fileDef);
-
                         Rw.X_Orig_Value = Rw.X_Prev_Value;
                         Rw.Y_Orig_Value = Rw.Y_Prev_Value;
                         Rw.Z_Orig_Value = Rw.Z_Prev_Value;
+
+                        File.Copy(Rw.FileBinSelez, fileDef);
+
+                        Rw.FlagFileDef = true;
 
                     }
                     catch

@@ -309,7 +309,7 @@ namespace RW_Camera_Cab_Position
                                             // letters. Example:
                                             // ...\RailVehicles\Electric\BR101\cab.bin gives
                                             // Electric\BR101\cab.
-                                            ComboEngine.Items.Add(FileBin.Substring(FileBin.LastIndexOf(Cartella) + 13).Replace(".bin", ""));
+                                            ComboEngine.Items.Add(FileBin.Substring(FileBin.LastIndexOf(Cartella, StringComparison.OrdinalIgnoreCase) + 13).Replace(".bin", ""));
 
                                             joker.ReadToEnd();
                                             Trovato = true;
@@ -544,6 +544,8 @@ namespace RW_Camera_Cab_Position
             if (File.Exists(FilePreview))
             {
                 TxtInfo.Visible = false;
+                // The previous picture is released, so its file is not kept open.
+                if (PictPreview.Image != null) PictPreview.Image.Dispose();
                 PictPreview.Image = Image.FromFile(FilePreview);
                 PictPreview.Visible = true;
                 FramePreview.Enabled = true;
@@ -629,13 +631,14 @@ namespace RW_Camera_Cab_Position
         }
 
         /// <summary>
-        /// Each file under Rw.PathTmp is deleted on its own so a locked file does not stop the rest;
-        /// the folder itself goes only if nothing is left in it, errors ignored.
+        /// Each of the program's work files in Rw.PathTmp is deleted on its own so a locked file does
+        /// not stop the rest; other files stay, and the folder itself goes only if nothing is left in
+        /// it, errors ignored.
         /// </summary>
         private void RWCameraCabPosition_FormClosed(object sender, FormClosedEventArgs e)
         {
 
-            // Elimina tutto in TMP!!!!
+            // Elimina i files di lavoro in TMP
 
             DirectoryInfo d = new DirectoryInfo(Rw.PathTmp);
 
@@ -645,7 +648,7 @@ namespace RW_Camera_Cab_Position
 
             try
             {
-                FileInfo[] Files = d.GetFiles("*.*", SearchOption.AllDirectories);
+                FileInfo[] Files = Array.ConvertAll(new[] { "serz.exe", "tmp.bin", "tmp.xml", "Newtmp.xml", "Newtmp.bin" }, name => new FileInfo(Path.Combine(d.FullName, name)));
 
                 foreach (FileInfo file in Files)
                 {
@@ -747,6 +750,9 @@ namespace RW_Camera_Cab_Position
 
             SelectFileBin.ShowDialog();
 
+            // Cancelled with no file chosen before: nothing to list.
+            if (SelectFileBin.FileName == "") return;
+
             ComboEngine.Text = "Wait....";
             ComboEngine.Refresh();
 
@@ -758,6 +764,13 @@ namespace RW_Camera_Cab_Position
 
             if (!File.Exists(Eseguibile))
             {
+                if (!File.Exists(Rw.Serz))
+                {
+                    MessageBox.Show("The executable file: \n\n" + Rw.Serz + "\n\nwas not found, can not continue at this moment!", "Information for user", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                    return;
+                }
+
                 File.Copy(Rw.Serz, Eseguibile, true);
             }
 
@@ -768,7 +781,10 @@ namespace RW_Camera_Cab_Position
 
             try
             {
-                ComboEngine.Items.Add(FileBin.Substring(FileBin.LastIndexOf("RailVehicles") + 13).Replace(".bin", ""));
+                // Cut after RailVehicles or Rollmaterial, in any letter case, as the search does.
+                int Inizio = FileBin.LastIndexOf("RailVehicles", StringComparison.OrdinalIgnoreCase);
+                if (Inizio < 0) Inizio = FileBin.LastIndexOf("Rollmaterial", StringComparison.OrdinalIgnoreCase);
+                ComboEngine.Items.Add(FileBin.Substring(Inizio + 13).Replace(".bin", ""));
                 ComboEngine.SelectedIndex = 0;
 
                 // Select_ComboEngine turns BtnConfig back on, which the start of this method

@@ -63,9 +63,9 @@ namespace RW_Camera_Cab_Position
 		public static string PathBluePrint = "";
 
 		/// <summary>
-		/// PathTmp is the work folder where serz and the files it converts are copied: c:\tmp on
-		/// Windows, elsewhere a folder of the program's own in the temp folder, because closing the
-		/// window deletes every file in it.
+		/// PathTmp is the work folder where serz and the files it converts are copied, deleted again
+		/// when the window closes: c:\tmp on Windows, elsewhere a folder of the program's own in the
+		/// temp folder.
 		/// </summary>
 		public static string PathTmp = Path.DirectorySeparatorChar == '\\' ? @"c:\tmp" : Path.Combine(Path.GetTempPath(), "RWCameraCabPosition");
 	}

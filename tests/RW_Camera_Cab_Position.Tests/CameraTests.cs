@@ -206,11 +206,12 @@ namespace RW_Camera_Cab_Position.Tests
         }
 
         [Fact]
-        public void TheDemoDoesNotWriteOtherVehicles()
+        public void TheDemoAValueThatIsNotANumberAndALockedFileWriteNothing()
         {
             string rw = Ui.RailWorks();
-            string bin = Bin(rw, Class90);
-            byte[] before = File.ReadAllBytes(bin);
+            string other = Bin(rw, Class90);
+            string bin = Bin(rw, CabCamera);
+            byte[] before = File.ReadAllBytes(other);
             Ui.Run(() =>
             {
                 using (RWCameraCabPosition form = Search(rw, Class90))
@@ -222,7 +223,34 @@ namespace RW_Camera_Cab_Position.Tests
                         Ui.Click(position, "BtnOk");
                     });
                     Assert.StartsWith("Lic File invalid or not found.", Ui.Shown.Last());
+                    Assert.Equal(before, File.ReadAllBytes(other));
+                    Assert.False(File.Exists(Path.ChangeExtension(other, ".lst")));
+
+                    ComboBox vehicles = Ui.Get<ComboBox>(form, "ComboEngine");
+                    vehicles.SelectedIndex = vehicles.Items.IndexOf(CabCamera);
+                    before = File.ReadAllBytes(bin);
+                    ClickPrimary(form, position =>
+                    {
+                        Ui.Get<ComboBox>(position, "TxtXNewValue").Text = "";
+                        Ui.Reply(DialogResult.OK);
+                        Ui.Click(position, "BtnOk");
+                        Assert.Equal(DialogResult.None, position.DialogResult);
+                        position.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.Equal("The new values must be numbers!", Ui.Shown.Last());
                     Assert.Equal(before, File.ReadAllBytes(bin));
+
+                    // The simulator holds the file open for reading. Mono's File.Copy empties it
+                    // before it fails, so only the message and the missing .lst are checked.
+                    using (File.Open(bin, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        ClickPrimary(form, position =>
+                        {
+                            Ui.Reply(DialogResult.OK);
+                            Ui.Click(position, "BtnOk");
+                        });
+                    }
+                    Assert.StartsWith("Camera point not changed!", Ui.Shown.Last());
                     Assert.False(File.Exists(Path.ChangeExtension(bin, ".lst")));
                 }
             });
@@ -270,6 +298,15 @@ namespace RW_Camera_Cab_Position.Tests
                 Ui.Call(form, "ProcessDialogKey", Keys.Escape);
                 Assert.True(form.IsDisposed);
                 Assert.False(Directory.Exists(Rw.PathTmp));
+
+                // A file of the user's in the work folder stays.
+                form = Ui.Start(null, null);
+                Directory.CreateDirectory(Rw.PathTmp);
+                File.WriteAllText(Path.Combine(Rw.PathTmp, "tmp.xml"), "left over");
+                File.WriteAllText(Path.Combine(Rw.PathTmp, "notes.txt"), "mine");
+                Ui.Call(form, "ProcessDialogKey", Keys.Escape);
+                Assert.Equal(new[] { Path.Combine(Rw.PathTmp, "notes.txt") }, Directory.GetFiles(Rw.PathTmp));
+                Directory.Delete(Rw.PathTmp, true);
             });
         }
     }
