@@ -26,5 +26,107 @@ namespace RW_Camera_Cab_Position
         private double FattM = 0.0923076923076923;
         private double Fatt = 0.0923076923076923;
 
+        public static Microsoft.Win32.RegistryKey RWParametri =
+            // Read User desktop variables   
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Rw Camera Cab Position\1.0");
+
+        public static Microsoft.Win32.RegistryKey RW_Path_32 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\RailSimulator.com\RailWorks");
+        public static Microsoft.Win32.RegistryKey RW_Path_64 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\RailSimulator.com\RailWorks");
+
+
+        // Start
+
+        public RWCameraCabPosition()
+        {
+            InitializeComponent();
+
+
+
+            // ****** Start creazione applicazione ******
+
+            // **** Look for RW Path *****
+
+            try
+            {
+                if (System.IO.File.Exists(RW_Path_32.GetValue("Install_Path").ToString() + "\\Railworks.exe"))
+                {
+                    TxtRwPath.Text = RW_Path_32.GetValue("Install_Path").ToString();
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                if (TxtRwPath.Text == "")
+                {
+                    if (System.IO.File.Exists(RW_Path_64.GetValue("Install_Path").ToString() + "\\Railworks.exe"))
+                    {
+                        TxtRwPath.Text = RW_Path_64.GetValue("Install_Path").ToString();
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                if (TxtRwPath.Text == "")
+                    {
+                        TxtRwPath.Text = RWParametri.GetValue("Rw Path", "").ToString();
+                    }
+            }
+            catch
+            {
+            }
+
+            if (TxtRwPath.Text == "")
+            {
+                // Do some enables 
+
+                BtnRwPath.Enabled = true;
+
+            }
+
+
+
+            // **** Look for Provider *****
+
+            try
+            {
+                ComboProviderMain.Text = RWParametri.GetValue("Provider", "").ToString();
+            }
+            catch
+            {
+            }
+
+
+            if (ComboProviderMain.Text == "" && ComboProviderMain.Items.Count > 0)
+            {
+                ComboProviderMain.SelectedIndex = 0;
+            }
+
+            // ***** Legge FileLic *****
+
+            LeggiFileLic(TxtRwPath.Text + "\\" + @"RW Camera Cab Position.lic");
+
+            if (Rw.License_Rw == "")
+            {
+                Rw.License_Rw = "Demo version";
+            }
+
+            Text = Text + " [" + Rw.License_Rw + "]";
+
+            // ***** Imposta ambiente RW *****
+
+            if (TxtRwPath.Text != "")
+            {
+                Rw.PathBluePrint = TxtRwPath.Text;
+            }
+
+        }
+
     }
 }
