@@ -61,7 +61,7 @@ namespace RW_Camera_Cab_Position
 			this.Linea.TabIndex = 22;
 			this.Linea.TabStop = false;
 			this.BtnCancel.DialogResult = DialogResult.Cancel;
-			this.BtnCancel.Image = (System.Drawing.Image)(RW_Camera_Cab_Position.Properties.Resources.Icona_02);
+			this.BtnCancel.Image = RW_Camera_Cab_Position.Properties.Resources.Icona_02;
 			this.BtnCancel.Location = new System.Drawing.Point(166, 48);
 			this.BtnCancel.Name = "BtnCancel";
 			this.BtnCancel.Size = new System.Drawing.Size(46, 27);
@@ -69,7 +69,7 @@ namespace RW_Camera_Cab_Position
 			this.toolTip1.SetToolTip(this.BtnCancel, " Exit procedure ");
 			this.BtnCancel.UseVisualStyleBackColor = true;
 			this.BtnOk.DialogResult = DialogResult.OK;
-			this.BtnOk.Image = (System.Drawing.Image)(RW_Camera_Cab_Position.Properties.Resources.Icona_01);
+			this.BtnOk.Image = RW_Camera_Cab_Position.Properties.Resources.Icona_01;
 			this.BtnOk.Location = new System.Drawing.Point(224, 48);
 			this.BtnOk.Name = "BtnOk";
 			this.BtnOk.Size = new System.Drawing.Size(46, 27);

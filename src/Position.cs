@@ -104,7 +104,6 @@ namespace RW_Camera_Cab_Position
             string sRow = "";
 
             string S_0 = "";
-            string S_Value = "";
             string S_Tail = "";
             // Set only when the selected file has been overwritten with the new values.
             bool FlagScritto = false;
@@ -161,7 +160,7 @@ namespace RW_Camera_Cab_Position
 
                         if (FlgCambia == true)
                         {
-                            S_0 = ""; S_Value = ""; S_Tail = "";
+                            S_0 = ""; S_Tail = "";
 
                             // After the marker, one line is copied unchanged. The next three lines
                             // are taken as the X, Z and Y values, in that order. If the file ends

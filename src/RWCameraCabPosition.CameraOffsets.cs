@@ -102,17 +102,14 @@ namespace RW_Camera_Cab_Position
                             // <e>1.25</e> gives 1.25.
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
+                            // The comma swap is undone before parsing with the invariant culture.
                             Riga = Riga.Replace(".", ",");
-                            // {0:F1} does not round a string argument, so the value keeps every
-                            // digit; the comma swap is undone before parsing with the invariant
-                            // culture.
-                            Riga = String.Format("{0:F1}", Riga);
 
                             // A value that does not parse ends this block: axes read before it
                             // keep their new values, later ones keep their old ones.
                             try
                             {
-                                X_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                X_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Z
 
@@ -120,8 +117,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Z_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Z_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Y
 
@@ -129,8 +125,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Y_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Y_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                             }
                             catch
                             {
@@ -155,11 +150,10 @@ namespace RW_Camera_Cab_Position
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
-                            Riga = String.Format("{0:F1}", Riga);
                             try
                             {
 
-                                X_Window_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                X_Window_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Z
 
@@ -167,8 +161,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Z_Window_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Z_Window_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Y
 
@@ -176,8 +169,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Y_Window_CameraOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Y_Window_CameraOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                             }
                             catch
                             {
@@ -199,12 +191,11 @@ namespace RW_Camera_Cab_Position
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
-                            Riga = String.Format("{0:F1}", Riga);
 
                             try
                             {
 
-                                X_CameraLeftOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                X_CameraLeftOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Z
 
@@ -212,8 +203,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Z_CameraLeftOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Z_CameraLeftOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Y
 
@@ -221,8 +211,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Y_CameraLeftOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Y_CameraLeftOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                             }
                             catch
@@ -244,12 +233,11 @@ namespace RW_Camera_Cab_Position
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
-                            Riga = String.Format("{0:F1}", Riga);
 
                             try
                             {
 
-                                X_CameraRightOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                X_CameraRightOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Z
 
@@ -257,8 +245,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Z_CameraRightOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Z_CameraRightOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                                 // Y
 
@@ -266,8 +253,7 @@ namespace RW_Camera_Cab_Position
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
-                                Riga = String.Format("{0:F1}", Riga);
-                                Y_CameraRightOffset = double.Parse((Riga).Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                Y_CameraRightOffset = double.Parse(Riga.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                             }
                             catch
                             {

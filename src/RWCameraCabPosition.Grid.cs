@@ -19,12 +19,12 @@ namespace RW_Camera_Cab_Position
             // image and another vertical offset.
             if (Rw.Engine)
             {
-                PictureGrid.Image = (Image)(RW_Camera_Cab_Position.Properties.Resources.Camera_Cab_Position);
+                PictureGrid.Image = RW_Camera_Cab_Position.Properties.Resources.Camera_Cab_Position;
 
             }
             else
             {
-                PictureGrid.Image = (Image)(RW_Camera_Cab_Position.Properties.Resources.Camera_Cab_Position_Pw);
+                PictureGrid.Image = RW_Camera_Cab_Position.Properties.Resources.Camera_Cab_Position_Pw;
             }
 
 
@@ -155,7 +155,7 @@ namespace RW_Camera_Cab_Position
             Rw.FlagFileDef = false;
 
             // Any other button returns to the preview without touching files.
-            if (m.Button.ToString() == "Left")
+            if (m.Button == MouseButtons.Left)
             {
 
                 // *** Controlla se esiste il file .def ****

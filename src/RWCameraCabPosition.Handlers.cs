@@ -190,7 +190,7 @@ namespace RW_Camera_Cab_Position
             }
 
 
-            DirectoryInfo d_engine = new DirectoryInfo(@"" + TxtRwPath.Text + "\\Assets\\" + ComboProviderMain.Text);
+            DirectoryInfo d_engine = new DirectoryInfo(TxtRwPath.Text + "\\Assets\\" + ComboProviderMain.Text);
 
             bool Trovato = false;
 
@@ -240,7 +240,7 @@ namespace RW_Camera_Cab_Position
                         }
                         start_file = start_file + 1;
 
-                        FileBin = file.FullName.ToString();
+                        FileBin = file.FullName;
 
                         if (File.Exists(FileBin))
                         {
@@ -557,25 +557,21 @@ namespace RW_Camera_Cab_Position
 
                 PictPreview.Visible = false;
 
-                // New line 
-                char TestoCR = (char)10;
-                char TestoLF = (char)13;
-
                 string TestoA;
 
-                // TestoLF then TestoCR adds CR LF, the break a multiline TextBox shows.
-                TestoA = "" + TestoLF + TestoCR;
-                TestoA = TestoA + "Preview images not found for this rail vehicles (optional image)." + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "TO CREATE NEW IMAGES FOLLOW THESE INSTRUCTIONS" + TestoLF + TestoCR + TestoLF + TestoCR;
+                // CR LF is the line break that a multiline TextBox shows.
+                TestoA = "\r\n";
+                TestoA = TestoA + "Preview images not found for this rail vehicles (optional image).\r\n\r\n";
+                TestoA = TestoA + "TO CREATE NEW IMAGES FOLLOW THESE INSTRUCTIONS\r\n\r\n";
 
-                TestoA = TestoA + "Configured RailWorks with a resolution of '800 x 600' pixels" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Use the route 'Test Track'" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Use freeroam scenario 'Camera Cab Position'" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Place your model in it and executed scenario" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Press 'Ctrl + S' to create a new image (png)" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Run your photo editing software and image management" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Open in the shared folder 'Images' the created image" + TestoLF + TestoCR + TestoLF + TestoCR;
-                TestoA = TestoA + "Save and rename the image (in jpg format) in the following folder:" + TestoLF + TestoCR + TestoLF + TestoCR;
+                TestoA = TestoA + "Configured RailWorks with a resolution of '800 x 600' pixels\r\n\r\n";
+                TestoA = TestoA + "Use the route 'Test Track'\r\n\r\n";
+                TestoA = TestoA + "Use freeroam scenario 'Camera Cab Position'\r\n\r\n";
+                TestoA = TestoA + "Place your model in it and executed scenario\r\n\r\n";
+                TestoA = TestoA + "Press 'Ctrl + S' to create a new image (png)\r\n\r\n";
+                TestoA = TestoA + "Run your photo editing software and image management\r\n\r\n";
+                TestoA = TestoA + "Open in the shared folder 'Images' the created image\r\n\r\n";
+                TestoA = TestoA + "Save and rename the image (in jpg format) in the following folder:\r\n\r\n";
                 TestoA = TestoA + FilePreview;
 
                 TxtInfo.Text = TestoA;
@@ -709,7 +705,6 @@ namespace RW_Camera_Cab_Position
             // ***** Aggancia Serz *****
 
             string FileBin = "";
-            RWParametri.GetValue("Last file bin", FileBin);
 
             if (RWParametri.GetValue("Last file bin", "").ToString() != "")
             {
@@ -756,7 +751,7 @@ namespace RW_Camera_Cab_Position
             ComboEngine.Text = "Wait....";
             ComboEngine.Refresh();
 
-            FileBin = SelectFileBin.FileName.ToString();
+            FileBin = SelectFileBin.FileName;
 
             // ***** Copia l'applicazione Serz in TMP *******
 
@@ -830,7 +825,7 @@ namespace RW_Camera_Cab_Position
 
             if (MessageBox.Show(Messaggio + "\n\nRestored file in this folder and subfolders:\n\n" + Percorso, "Warning! - Important question for user", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                DirectoryInfo d = new DirectoryInfo(@"" + Percorso + "");
+                DirectoryInfo d = new DirectoryInfo(Percorso);
 
                 int Conta = 0;
                 string FileV = "";
