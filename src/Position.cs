@@ -103,7 +103,7 @@ namespace RW_Camera_Cab_Position
             string sTmpNewBin = Path.Combine(Rw.PathTmp, "Newtmp.bin");
             string sRow = "";
 
-            string S_0 = "";
+            string S_Head = "";
             string S_Tail = "";
             // Set only when the selected file has been overwritten with the new values.
             bool FlagScritto = false;
@@ -160,7 +160,7 @@ namespace RW_Camera_Cab_Position
 
                         if (FlgCambia == true)
                         {
-                            S_0 = ""; S_Tail = "";
+                            S_Head = ""; S_Tail = "";
 
                             // After the marker, one line is copied unchanged. The next three lines
                             // are taken as the X, Z and Y values, in that order. If the file ends
@@ -171,26 +171,26 @@ namespace RW_Camera_Cab_Position
                             sRow = objReader.ReadLine();
                             // The text between the first '>' and the next '<' is replaced. For
                             // example, <v>1.5</v> with new value 2.3 becomes <v>2.3</v>.
-                            S_0 = sRow.Substring(0, sRow.IndexOf(">") + 1);
-                            S_Tail = sRow.Substring(S_0.Length);
+                            S_Head = sRow.Substring(0, sRow.IndexOf(">") + 1);
+                            S_Tail = sRow.Substring(S_Head.Length);
                             S_Tail = S_Tail.Substring(S_Tail.IndexOf("<"));
                             // In a culture with a comma decimal, the list shows "1,5". It is
                             // written as "1.5" and parsed with the invariant culture.
-                            sRow = S_0 + TxtXNewValue.Text.Trim().Replace(",", ".") + S_Tail;
+                            sRow = S_Head + TxtXNewValue.Text.Trim().Replace(",", ".") + S_Tail;
                             objWriter.WriteLine(sRow);
 
                             sRow = objReader.ReadLine();
-                            S_0 = sRow.Substring(0, sRow.IndexOf(">") + 1);
-                            S_Tail = sRow.Substring(S_0.Length);
+                            S_Head = sRow.Substring(0, sRow.IndexOf(">") + 1);
+                            S_Tail = sRow.Substring(S_Head.Length);
                             S_Tail = S_Tail.Substring(S_Tail.IndexOf("<"));
-                            sRow = S_0 + TxtZNewValue.Text.Trim().Replace(",", ".") + S_Tail;
+                            sRow = S_Head + TxtZNewValue.Text.Trim().Replace(",", ".") + S_Tail;
                             objWriter.WriteLine(sRow);
 
                             sRow = objReader.ReadLine();
-                            S_0 = sRow.Substring(0, sRow.IndexOf(">") + 1);
-                            S_Tail = sRow.Substring(S_0.Length);
+                            S_Head = sRow.Substring(0, sRow.IndexOf(">") + 1);
+                            S_Tail = sRow.Substring(S_Head.Length);
                             S_Tail = S_Tail.Substring(S_Tail.IndexOf("<"));
-                            sRow = S_0 + TxtYNewValue.Text.Trim().Replace(",", ".") + S_Tail;
+                            sRow = S_Head + TxtYNewValue.Text.Trim().Replace(",", ".") + S_Tail;
 
                             // The previous values change only when a marker was found.
                             Rw.X_Prev_Value = X_New;
@@ -259,12 +259,12 @@ namespace RW_Camera_Cab_Position
                 StrPath = Rw.PathBluePrint + @"\Assets\" + StrPath;
 
 
-                DirectoryInfo Directory = new DirectoryInfo(StrPath);
+                DirectoryInfo ProviderFolder = new DirectoryInfo(StrPath);
                 try
                 {
                     // Every Blueprints.pak below that folder is deleted. FlagDel picks the message
                     // and is set when at least one delete succeeds.
-                    FileInfo[] Files = Directory.GetFiles("Blueprints.pak", SearchOption.AllDirectories);
+                    FileInfo[] Files = ProviderFolder.GetFiles("Blueprints.pak", SearchOption.AllDirectories);
                     foreach (FileInfo file in Files)
                     {
                         try

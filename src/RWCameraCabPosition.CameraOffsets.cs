@@ -10,7 +10,7 @@ namespace RW_Camera_Cab_Position
 
         /// <summary>
         /// Converts one .bin with serz and reads the four camera offsets from the XML it writes.
-        /// Each tag found enables its button and sets its Test flag; offsets whose tag is absent
+        /// Each tag found enables its button and sets its flag; offsets whose tag is absent
         /// keep their previous values.
         /// </summary>
         private void LeggiFileBin(string FileBin)
@@ -26,10 +26,10 @@ namespace RW_Camera_Cab_Position
             // Kept as the start point of the next manual file dialog, set even if the read fails.
             OldFileBin = FileBin;
             // The flags are reset so they describe only this file.
-            Test1 = false;
-            Test2 = false;
-            Test3 = false;
-            Test4 = false;
+            FlagCameraPrimary = false;
+            FlagCameraSecondary = false;
+            FlagCameraLeft = false;
+            FlagCameraRight = false;
 
             // File.Copy without overwrite throws when the target exists, so a leftover copy is
             // removed first.
@@ -76,9 +76,9 @@ namespace RW_Camera_Cab_Position
                 if (File.Exists(Qxml))
                 {
 
-                    StreamReader joker = new StreamReader(Qxml);
+                    StreamReader reader = new StreamReader(Qxml);
 
-                    while ((Riga = joker.ReadLine()) != null)
+                    while ((Riga = reader.ReadLine()) != null)
                     {
                         // Upper-cased and trimmed so indentation and tag case do not matter; each
                         // tag below is upper-cased to match.
@@ -91,13 +91,13 @@ namespace RW_Camera_Cab_Position
                         {
                             BtnCameraPrimary.Enabled = true;
 
-                            Test1 = true;
+                            FlagCameraPrimary = true;
 
-                            Riga = joker.ReadLine();
+                            Riga = reader.ReadLine();
 
                             // X
 
-                            Riga = joker.ReadLine().Trim();
+                            Riga = reader.ReadLine().Trim();
                             // Keeps the text between the first '>' and the next '<': a line like
                             // <e>1.25</e> gives 1.25.
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
@@ -113,7 +113,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Z
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -121,7 +121,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Y
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -141,12 +141,12 @@ namespace RW_Camera_Cab_Position
                         {
                             BtnCameraSecondary.Enabled = true;
 
-                            Test2 = true;
+                            FlagCameraSecondary = true;
 
-                            Riga = joker.ReadLine();
+                            Riga = reader.ReadLine();
                             // X
 
-                            Riga = joker.ReadLine().Trim();
+                            Riga = reader.ReadLine().Trim();
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
@@ -157,7 +157,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Z
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -165,7 +165,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Y
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -181,13 +181,13 @@ namespace RW_Camera_Cab_Position
                         {
                             BtnLeft.Enabled = true;
 
-                            Test3 = true;
+                            FlagCameraLeft = true;
 
-                            Riga = joker.ReadLine();
+                            Riga = reader.ReadLine();
 
                             // X
 
-                            Riga = joker.ReadLine().Trim();
+                            Riga = reader.ReadLine().Trim();
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
@@ -199,7 +199,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Z
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -207,7 +207,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Y
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -224,12 +224,12 @@ namespace RW_Camera_Cab_Position
                         {
                             BtnRight.Enabled = true;
 
-                            Test4 = true;
+                            FlagCameraRight = true;
 
-                            Riga = joker.ReadLine();
+                            Riga = reader.ReadLine();
                             // X
 
-                            Riga = joker.ReadLine().Trim();
+                            Riga = reader.ReadLine().Trim();
                             Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                             Riga = Riga.Substring(0, Riga.IndexOf("<"));
                             Riga = Riga.Replace(".", ",");
@@ -241,7 +241,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Z
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -249,7 +249,7 @@ namespace RW_Camera_Cab_Position
 
                                 // Y
 
-                                Riga = joker.ReadLine().Trim();
+                                Riga = reader.ReadLine().Trim();
                                 Riga = Riga.Substring(Riga.IndexOf(">") + 1);
                                 Riga = Riga.Substring(0, Riga.IndexOf("<"));
                                 Riga = Riga.Replace(".", ",");
@@ -263,8 +263,8 @@ namespace RW_Camera_Cab_Position
                         }
                     }
 
-                    joker.Dispose();
-                    joker.Close();
+                    reader.Dispose();
+                    reader.Close();
 
                     // Removed so the next conversion cannot read this output if serz fails.
                     try
@@ -277,7 +277,7 @@ namespace RW_Camera_Cab_Position
 
                     // Any camera found leaves BtnConfig off until a position is confirmed or the
                     // preview is shown again.
-                    if (Test1 || Test2 || Test3 || Test4)
+                    if (FlagCameraPrimary || FlagCameraSecondary || FlagCameraLeft || FlagCameraRight)
                     {
                         // Action execute
 

@@ -151,10 +151,10 @@ namespace RW_Camera_Cab_Position
 
             Rw.Serz = TxtRwPath.Text + @"\serz.exe";
 
-            StreamReader joker;
+            StreamReader reader;
             string confronto = "<cCabCameraBlueprint>".ToUpper();
             string confrontoExt = "<cHeadOutCameraBlueprint>".ToUpper();
-            int riga = 0;
+            int RigaLetta = 0;
 
             // FileBinario[i] is the full path of ComboEngine.Items[i]; Elabora and
             // Select_ComboEngine rely on this. Room for 1000 matches.
@@ -286,11 +286,11 @@ namespace RW_Camera_Cab_Position
                                 if (File.Exists(Qxml))
                                 {
 
-                                    joker = new StreamReader(Qxml);
+                                    reader = new StreamReader(Qxml);
 
-                                    riga = 0;
+                                    RigaLetta = 0;
 
-                                    while ((Riga = joker.ReadLine()) != null)
+                                    while ((Riga = reader.ReadLine()) != null)
                                     {
 
                                         // Contatore record
@@ -311,25 +311,25 @@ namespace RW_Camera_Cab_Position
                                             // Electric\BR101\cab.
                                             ComboEngine.Items.Add(FileBin.Substring(FileBin.LastIndexOf(Cartella, StringComparison.OrdinalIgnoreCase) + 13).Replace(".bin", ""));
 
-                                            joker.ReadToEnd();
+                                            reader.ReadToEnd();
                                             Trovato = true;
 
                                         }
 
-                                        riga = riga + 1;
+                                        RigaLetta = RigaLetta + 1;
 
                                         // Only the first 11 lines are checked; the blueprint tag
                                         // must appear within them.
-                                        if (riga > 10)
+                                        if (RigaLetta > 10)
                                         {
-                                            riga = -1;
-                                            joker.ReadToEnd();
+                                            RigaLetta = -1;
+                                            reader.ReadToEnd();
 
                                         }
                                     }
 
-                                    joker.Dispose();
-                                    joker.Close();
+                                    reader.Dispose();
+                                    reader.Close();
 
                                     try
                                     {

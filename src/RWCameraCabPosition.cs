@@ -12,7 +12,7 @@ namespace RW_Camera_Cab_Position
         private int OldX, OldY;
 
         private string DemoVersionText = "";
-        private Boolean Test1, Test2, Test3, Test4;
+        private Boolean FlagCameraPrimary, FlagCameraSecondary, FlagCameraLeft, FlagCameraRight;
         private string OldFileBin = "";
 
         double X_CameraOffset, Y_CameraOffset, Z_CameraOffset;
