@@ -46,7 +46,7 @@ namespace RW_Camera_Cab_Position
 			this.BtnOk = new Button();
 			this.toolTip1 = new ToolTip(this.components);
 			this.Lblmetres = new Label();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.LblMsg.AutoSize = true;
 			this.LblMsg.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.LblMsg.Location = new System.Drawing.Point(16, 15);
@@ -82,24 +82,24 @@ namespace RW_Camera_Cab_Position
 			this.Lblmetres.Size = new System.Drawing.Size(79, 13);
 			this.Lblmetres.TabIndex = 23;
 			this.Lblmetres.Text = "Value in metres";
-			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.ClientSize = new System.Drawing.Size(282, 81);
-			base.Controls.Add(this.Lblmetres);
-			base.Controls.Add(this.BtnCancel);
-			base.Controls.Add(this.BtnOk);
-			base.Controls.Add(this.Linea);
-			base.Controls.Add(this.LblMsg);
-			base.FormBorderStyle = FormBorderStyle.FixedDialog;
-			base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "Message";
-			base.ShowInTaskbar = false;
-			base.StartPosition = FormStartPosition.CenterParent;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(282, 81);
+			this.Controls.Add(this.Lblmetres);
+			this.Controls.Add(this.BtnCancel);
+			this.Controls.Add(this.BtnOk);
+			this.Controls.Add(this.Linea);
+			this.Controls.Add(this.LblMsg);
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "Message";
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Message to the user";
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 	}
 }
